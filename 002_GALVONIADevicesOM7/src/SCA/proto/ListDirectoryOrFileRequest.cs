@@ -1,0 +1,20 @@
+using System;
+using ProtoBuf;
+namespace GALVONIA.Devices.OM7.SCA.proto {
+  /// <summary>
+  /// Asks for a listing of one path on the terminal.
+  /// </summary>
+  [global::System.Serializable, ProtoContract(Name=@"ListDirectoryOrFileRequest")]
+  internal class ListDirectoryOrFileRequest : global::ProtoBuf.IExtensible {
+    private string _path = "";
+    [global::System.ComponentModel.DefaultValue("")]
+    [ProtoMember(1, IsRequired = false, Name=@"path", DataFormat = DataFormat.Default)]
+    public string path {
+      get { return _path; }
+      set { _path = value; }
+    }
+    private ProtoBuf.IExtension extensionObject;
+    ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Net;
+
+namespace SystemCenter.Client {
+	class HttpClient : IHttpClient {
+		
+		/// <summary>
+		/// Only WebException becomes null; other exceptions from the download reach the caller.
+		/// </summary>
+		public string Get(Uri uri) {
+			var webClient = new WebClient();
+ 			try {
+ 				string result = webClient.DownloadString(uri);
+ 				return result;
+ 			} catch (WebException) {
+				return null;
+			}		
+		}
+	}
+}
