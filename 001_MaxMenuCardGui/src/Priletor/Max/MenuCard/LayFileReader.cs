@@ -72,7 +72,8 @@ namespace Priletor.Max.MenuCard
                 if (str.Length > 0)
                     str += "\n";
                 
-                str += ReadLine(false);
+                // The end of the file inside a quoted value is a format error, not an endless loop.
+                str += ReadLine(false) ?? throw new EndOfStreamException();
 
             } while (!str.EndsWith("\"") || str == "\"");
 
