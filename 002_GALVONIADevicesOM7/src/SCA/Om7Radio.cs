@@ -27,7 +27,7 @@ namespace GALVONIA.Devices.OM7.SCA
             if (state != null) state.CurrentState = RadioConfigState.State.CHECKING;
             // The API level gates what can be configured: level 1 or higher is needed at all, and
             // level 7 or higher to read or write the band.
-            int apiLevel = SCA.GetApiLevel(doLog: false).api_level;
+            int apiLevel = SCA.GetApiLevel().api_level;
             if (apiLevel >= 1)
             {
                 Mode curMode = SCA.RadioMode;
@@ -53,9 +53,9 @@ namespace GALVONIA.Devices.OM7.SCA
                     {
                         if (state != null) state.CurrentState = RadioConfigState.State.RESETTING;
                         SCA.FactoryReset();
-                        // The timeout and delay units are as the parameter names say. The device
-                        // must be running again before the new band and mode are sent.
-                        if (!SCA.WaitTillSystemRunning(timeout: 60, delayMsBetweenTries: 20))
+                        // Waits 20 seconds, then up to 60 seconds in all. The device must be
+                        // running again before the new band and mode are sent.
+                        if (!SCA.WaitTillSystemRunning(60, 20))
                         {
                             if (state != null) state.Error = "We were not able to do a factory reset in 60s --> aborted";
                             return false;

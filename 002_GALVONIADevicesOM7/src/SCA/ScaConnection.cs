@@ -1246,7 +1246,7 @@ namespace GALVONIA.Devices.OM7.SCA
 
 
         /// <summary>
-        /// Parses ncr_release_version from the cached device info once, when it is constructed.
+        /// Parses fenvivia_release_version from the cached device info once, when it is constructed.
         /// Requery refreshes the device info but does not parse it again.
         /// </summary>
         internal class Version
@@ -1279,7 +1279,7 @@ namespace GALVONIA.Devices.OM7.SCA
             /// </summary>
             private void Parse()
             {
-                string[] parts = SCA.GetDeviceInfo(false).ncr_release_version.Split('.');
+                string[] parts = SCA.GetDeviceInfo(false).fenvivia_release_version.Split('.');
                 Major = -1; Minor = -1; Revision = -1; Build = "";
 
                 long parsedInt = 0;

@@ -43,7 +43,7 @@ namespace GALVONIA.Devices.OM7.SCA
 				{
 					throw new InvalidOperationException("not initialized");
 				}
-				return Response.ncr_release_version;
+				return Response.fenvivia_release_version;
 			}
 		}
 

@@ -1,0 +1,9 @@
+namespace GALVONIA.Devices.OM7
+{
+    /// <summary>
+    /// The settings of a handheld.
+    /// </summary>
+    public interface IConfig
+    {
+    }
+}

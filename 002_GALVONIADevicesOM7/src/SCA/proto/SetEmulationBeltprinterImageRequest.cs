@@ -1,0 +1,15 @@
+using System;
+using ProtoBuf;
+namespace GALVONIA.Devices.OM7.SCA.proto 
+{
+	/// <summary>
+	/// Has no fields; the message type alone names the command.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"SetEmulationBeltprinterImageRequest")]
+	internal class SetEmulationBeltprinterImageRequest : IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
