@@ -3,6 +3,9 @@ using log4net;
 using log4net.Appender;
 using log4net.Config;
 
+// log4net reads its settings from the program's App.config when the first logger is created.
+[assembly: XmlConfigurator(Watch = false)]
+
 namespace SystemCenter.Client
 {
     public static class Logger

@@ -5,10 +5,10 @@ namespace SystemCenter.Client {
 	class NativeMethods {
 	    /// <summary>
 	    /// Windows returns the same id for the same string in every process, so the running and the
-	    /// newly started copy agree on it.
+	    /// newly started copy agree on it. Elsewhere user32 does not exist and the id stays 0.
 	    /// </summary>
-	    public static readonly int WM_SHOWS_SYSTEMCENTER_CLIENT =
-            RegisterWindowMessage("WM_SHOWS_SYSTEMCENTER_CLIENT");
+	    public static readonly int WM_SHOWS_SYSTEMCENTER_CLIENT = Environment.OSVersion.Platform == PlatformID.Win32NT ?
+            RegisterWindowMessage("WM_SHOWS_SYSTEMCENTER_CLIENT") : 0;
         /// <summary>
         /// Posting to this handle reaches every top-level window.
         /// </summary>

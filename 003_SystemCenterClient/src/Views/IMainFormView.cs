@@ -1,0 +1,9 @@
+using System;
+
+namespace SystemCenter.Client.Views
+{
+    internal interface IMainFormView
+    {
+        void SetBrowserUrl(Uri url);
+    }
+}
