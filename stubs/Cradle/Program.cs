@@ -5,67 +5,34 @@ using System;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
-using System.Text;
 using System.Threading;
+using StandIns;
 
 namespace Cradle
 {
-    public class CradleServer : IDisposable
+    public class CradleServer : HttpStandIn
     {
         public const string DefaultPrefix = "http://127.0.0.1:80/";
 
-        private readonly HttpListener _listener = new HttpListener();
-        private readonly Thread _thread;
-
         public CradleServer(string folder, string prefix = DefaultPrefix)
+            : base(prefix)
         {
             Directory.CreateDirectory(folder);
             FirmwarePath = Path.Combine(folder, "firmware.bin");
-            _listener.Prefixes.Add(prefix);
-            _listener.Start();
-            _thread = new Thread(Serve) { IsBackground = true };
-            _thread.Start();
         }
 
         /// <summary>Where the firmware last received is kept.</summary>
         public string FirmwarePath { get; private set; }
 
-        private void Serve()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = _listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-
-                try
-                {
-                    Handle(context);
-                }
-                catch (Exception ex)
-                {
-                    Console.WriteLine("cradle: {0}", ex.Message);
-                    context.Response.Abort();
-                }
-            }
-        }
-
-        private void Handle(HttpListenerContext context)
+        protected override void Handle(HttpListenerContext context)
         {
             var request = context.Request;
             string path = request.Url.AbsolutePath.TrimEnd('/');
-            Console.WriteLine("cradle: {0} {1}", request.HttpMethod, path);
 
             if (request.HttpMethod == "GET" && path == "/api/info")
             {
                 string firmware = File.Exists(FirmwarePath) ? Md5(File.ReadAllBytes(FirmwarePath)) : "";
-                Answer(context, 200, string.Format("{{\"name\":\"cradle stand-in\",\"firmware_md5\":\"{0}\"}}", firmware));
+                Answer(context, 200, "application/json", string.Format("{{\"name\":\"cradle stand-in\",\"firmware_md5\":\"{0}\"}}", firmware));
             }
             else if (request.HttpMethod == "POST" && path == "/api/firmware")
             {
@@ -73,38 +40,23 @@ namespace Cradle
                 request.InputStream.CopyTo(body);
                 if (body.Length == 0)
                 {
-                    Answer(context, 400, "{\"error\":\"no firmware in the request body\"}");
+                    Answer(context, 400, "application/json", "{\"error\":\"no firmware in the request body\"}");
                     return;
                 }
 
                 File.WriteAllBytes(FirmwarePath, body.ToArray());
-                Answer(context, 200, string.Format("{{\"bytes\":{0},\"md5\":\"{1}\"}}", body.Length, Md5(body.ToArray())));
+                Answer(context, 200, "application/json", string.Format("{{\"bytes\":{0},\"md5\":\"{1}\"}}", body.Length, Md5(body.ToArray())));
             }
             else
             {
-                Answer(context, 404, "{\"error\":\"not found\"}");
+                Answer(context, 404, "application/json", "{\"error\":\"not found\"}");
             }
-        }
-
-        private static void Answer(HttpListenerContext context, int status, string json)
-        {
-            byte[] data = Encoding.UTF8.GetBytes(json);
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
-            context.Response.ContentLength64 = data.Length;
-            context.Response.OutputStream.Write(data, 0, data.Length);
-            context.Response.Close();
         }
 
         private static string Md5(byte[] data)
         {
             using (var md5 = MD5.Create())
                 return BitConverter.ToString(md5.ComputeHash(data)).Replace("-", "").ToLower();
-        }
-
-        public void Dispose()
-        {
-            _listener.Close();
         }
 
         /// <summary>Cradle FOLDER [PREFIX]: serves until the process ends.</summary>

@@ -11,10 +11,11 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using Bonjour;
+using StandIns;
 
 namespace SystemCenterService
 {
-    public class Service : IDisposable
+    public class Service : HttpStandIn
     {
         public const int DefaultPort = 7004;
         public const string Product = "FENVIVIA Galvonia System Center Service";
@@ -23,18 +24,14 @@ namespace SystemCenterService
         // Latin-1 maps each byte to one char and back, so a binary body can be searched as text.
         private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
 
-        private readonly HttpListener _listener = new HttpListener();
         private DNSSDService _registration;
 
         public Service(string storeFolder, int port = DefaultPort, string name = null)
+            : base("http://localhost:" + port + "/", "http://127.0.0.1:" + port + "/")
         {
             Store = Directory.CreateDirectory(storeFolder).FullName;
             Port = port;
             Name = name ?? Environment.MachineName;
-            _listener.Prefixes.Add("http://localhost:" + port + "/");
-            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            _listener.Start();
-            new Thread(Serve) { IsBackground = true }.Start();
         }
 
         public string Store { get; private set; }
@@ -47,37 +44,10 @@ namespace SystemCenterService
             _registration = new DNSSDService().Register(0, 0, serviceName, "_http._tcp", null, "localhost", (ushort)Port, new TXTRecord(), new DNSSDEventManager());
         }
 
-        private void Serve()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = _listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-
-                try
-                {
-                    Handle(context);
-                }
-                catch (Exception ex)
-                {
-                    Console.WriteLine("system center service: {0}", ex.Message);
-                    context.Response.Abort();
-                }
-            }
-        }
-
-        private void Handle(HttpListenerContext context)
+        protected override void Handle(HttpListenerContext context)
         {
             var request = context.Request;
             string path = request.Url.AbsolutePath.TrimEnd('/');
-            Console.WriteLine("system center service: {0} {1}", request.HttpMethod, request.Url.AbsolutePath);
 
             if (request.HttpMethod == "GET" && path == "/api")
             {
@@ -138,21 +108,11 @@ namespace SystemCenterService
             return null;
         }
 
-        private static void Answer(HttpListenerContext context, int status, string contentType, string text)
-        {
-            byte[] data = Encoding.UTF8.GetBytes(text);
-            context.Response.StatusCode = status;
-            context.Response.ContentType = contentType + "; charset=utf-8";
-            context.Response.ContentLength64 = data.Length;
-            context.Response.OutputStream.Write(data, 0, data.Length);
-            context.Response.Close();
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             if (_registration != null)
                 _registration.Stop();
-            _listener.Close();
+            base.Dispose();
         }
 
         /// <summary>
