@@ -44,8 +44,9 @@ namespace Cradle
                     return;
                 }
 
-                File.WriteAllBytes(FirmwarePath, body.ToArray());
-                Answer(context, 200, "application/json", string.Format("{{\"bytes\":{0},\"md5\":\"{1}\"}}", body.Length, Md5(body.ToArray())));
+                byte[] firmware = body.ToArray();
+                File.WriteAllBytes(FirmwarePath, firmware);
+                Answer(context, 200, "application/json", string.Format("{{\"bytes\":{0},\"md5\":\"{1}\"}}", firmware.Length, Md5(firmware)));
             }
             else
             {

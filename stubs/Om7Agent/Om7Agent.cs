@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -320,10 +319,12 @@ namespace Om7Agent
             for (int i = 0; i < chunks; i++)
             {
                 int offset = i * ChunkSize;
+                var content = new byte[Math.Min(ChunkSize, data.Length - offset)];
+                Buffer.BlockCopy(data, offset, content, 0, content.Length);
                 var chunk = new GetFileResponse
                 {
                     result = Ok(),
-                    file_content = data.Skip(offset).Take(Math.Min(ChunkSize, data.Length - offset)).ToArray(),
+                    file_content = content,
                     chunk_type = chunks == 1 ? ChunkType.CHUNK_SINGLE : i == 0 ? ChunkType.CHUNK_FIRST : i == chunks - 1 ? ChunkType.CHUNK_LAST : ChunkType.CHUNK_OTHER
                 };
                 yield return new Response { get_file_response = chunk };
