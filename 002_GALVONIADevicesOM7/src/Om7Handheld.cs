@@ -277,131 +277,145 @@ namespace GALVONIA.Devices.OM7
                 Om7Handheld.State PrevState = Parent.ProcessingState;
                 Parent.ProcessingState = Om7Handheld.State.APP_INSTALL;
 
-                // KEY_UPLOADING and KEY_INSTALLED are reported only when keys were given;
-                // already-installed keys skip KEY_INSTALLING but still end in KEY_INSTALLED.
-                if (progress != null && pathToLocalKeys.Count > 0)
-                    progress.CurrentState = InstallState.State.KEY_UPLOADING;
-
-                bool success = true;
-                foreach (String pathToLocalKey in pathToLocalKeys)
+                try
                 {
-                    // Re-read on every pass because the Invalidate call below clears the cache, so
-                    // a key installed earlier in this loop is seen by the next check.
-                    IList<String> installedKeys = InstalledKeys;
-                    bool keyAlreadyInstalled = false;
-                    foreach (String installedKey in installedKeys)
-                    {
-                        // An installed key counts as present when its name, with underscores
-                        // removed and lower-cased, occurs anywhere in the local path treated the
-                        // same way. For example, installed "danube_key" matches
-                        // "C:\keys\Danube_Key_v2.key", because "danubekey" is contained in
-                        // "c:\keys\danubekeyv2.key".
-                        if (pathToLocalKey.Replace("_", "").ToLower().Contains(installedKey.Replace("_", "").ToLower()))
-                        {
-                            keyAlreadyInstalled = true;
-                            break;
-                        }
-                    }
-
-                    if (!keyAlreadyInstalled)
-                    {
-                        if (progress != null)
-                        {
-                            progress.CurrentState = InstallState.State.KEY_INSTALLING;
-                            progress.AdditionalInfo = Path.GetFileNameWithoutExtension(pathToLocalKey);
-                        }
-
-                        //to cause reload of the list of installed keys
-                        Invalidate();
-                        ScaApps.StageAppOrKey(pathToLocalKey);
-                        ScaApps.InstallStagedAppsAndKeys();
-                        if (!ScaApps.SCA.WaitTillSystemRunning(120, 20))
-                        {
-                            if (progress != null)
-                            {
-                                progress.Error = "We were not able to finish installation of danube key in 120s --> aborting";
-                                progress.CurrentState = InstallState.State.ERROR;
-                            }
-
-                            success = false;
-                        }
-
-                        if (success)
-                        {
-                            var res = ScaApps.SCA.GetInstallStatus();
-                            Result result = res.result;
-                            if (result.error)
-                            {
-                                if (progress != null)
-                                {
-                                    progress.Error = "Failed to install app. Reason: " + result.error_text;
-                                    progress.CurrentState = InstallState.State.ERROR;
-                                }
-                                success = false;
-                            }                            
-                        }                                                 
-                    }
-                }
-
-                // Apps are installed only if every key step succeeded.
-                if (success)
-                {
+                    // KEY_UPLOADING and KEY_INSTALLED are reported only when keys were given;
+                    // already-installed keys skip KEY_INSTALLING but still end in KEY_INSTALLED.
                     if (progress != null && pathToLocalKeys.Count > 0)
-                        progress.CurrentState = InstallState.State.KEY_INSTALLED;
+                        progress.CurrentState = InstallState.State.KEY_UPLOADING;
 
-                    foreach (String pathToLocalApp in pathToLocalApps)
+                    bool success = true;
+                    foreach (String pathToLocalKey in pathToLocalKeys)
                     {
-                        if (progress != null)
+                        // Re-read on every pass because the Invalidate call below clears the cache, so
+                        // a key installed earlier in this loop is seen by the next check.
+                        IList<String> installedKeys = InstalledKeys;
+                        bool keyAlreadyInstalled = false;
+                        foreach (String installedKey in installedKeys)
                         {
-                            progress.AdditionalInfo = Path.GetFileNameWithoutExtension(pathToLocalApp); ;
-                            progress.CurrentState = InstallState.State.APP_UPLOADING;
+                            // An installed key counts as present when its name, with underscores
+                            // removed and lower-cased, occurs anywhere in the local path treated the
+                            // same way. For example, installed "danube_key" matches
+                            // "C:\keys\Danube_Key_v2.key", because "danubekey" is contained in
+                            // "c:\keys\danubekeyv2.key".
+                            if (pathToLocalKey.Replace("_", "").ToLower().Contains(installedKey.Replace("_", "").ToLower()))
+                            {
+                                keyAlreadyInstalled = true;
+                                break;
+                            }
                         }
 
-                        ScaApps.StageAppOrKey(pathToLocalApp);
-
-                        if (progress != null)
-                            progress.CurrentState = InstallState.State.APP_INSTALLING;
-
-                        //based on the os version, we will have to wait a very different times for this to settle down
-                        ScaApps.InstallStagedAppsAndKeys();
-                        // The app list is cleared after the install call so the next read of
-                        // InstalledApps queries the device.
-                        Invalidate();
-
-                        if (!ScaApps.SCA.WaitTillSystemRunning(160, 20))
+                        if (!keyAlreadyInstalled)
                         {
                             if (progress != null)
                             {
-                                progress.Error = "We were not able install application in 120s --> aborted";
-                                progress.CurrentState = InstallState.State.ERROR;
+                                progress.CurrentState = InstallState.State.KEY_INSTALLING;
+                                progress.AdditionalInfo = Path.GetFileNameWithoutExtension(pathToLocalKey);
                             }
-                            success = false;
-                        }
 
-                        if (success)
-                        {
-                            Result result = ScaApps.SCA.GetInstallStatus().result;
-                            if (result.error)
+                            //to cause reload of the list of installed keys
+                            Invalidate();
+                            ScaApps.StageAppOrKey(pathToLocalKey);
+                            ScaApps.InstallStagedAppsAndKeys();
+                            if (!ScaApps.SCA.WaitTillSystemRunning(120, 20))
                             {
                                 if (progress != null)
                                 {
-                                    progress.Error = "Failed to install app. Reason: " + result.error_text;
+                                    progress.Error = "We were not able to finish installation of danube key in 120s --> aborting";
+                                    progress.CurrentState = InstallState.State.ERROR;
+                                }
+
+                                success = false;
+                            }
+
+                            if (success)
+                            {
+                                var res = ScaApps.SCA.GetInstallStatus();
+                                Result result = res.result;
+                                if (result.error)
+                                {
+                                    if (progress != null)
+                                    {
+                                        progress.Error = "Failed to install app. Reason: " + result.error_text;
+                                        progress.CurrentState = InstallState.State.ERROR;
+                                    }
+                                    success = false;
+                                }                            
+                            }                                                 
+                        }
+
+                        // The first failing key aborts the installation.
+                        if (!success)
+                            break;
+                    }
+
+                    // Apps are installed only if every key step succeeded.
+                    if (success)
+                    {
+                        if (progress != null && pathToLocalKeys.Count > 0)
+                            progress.CurrentState = InstallState.State.KEY_INSTALLED;
+
+                        foreach (String pathToLocalApp in pathToLocalApps)
+                        {
+                            if (progress != null)
+                            {
+                                progress.AdditionalInfo = Path.GetFileNameWithoutExtension(pathToLocalApp); ;
+                                progress.CurrentState = InstallState.State.APP_UPLOADING;
+                            }
+
+                            ScaApps.StageAppOrKey(pathToLocalApp);
+
+                            if (progress != null)
+                                progress.CurrentState = InstallState.State.APP_INSTALLING;
+
+                            //based on the os version, we will have to wait a very different times for this to settle down
+                            ScaApps.InstallStagedAppsAndKeys();
+                            // The app list is cleared after the install call so the next read of
+                            // InstalledApps queries the device.
+                            Invalidate();
+
+                            if (!ScaApps.SCA.WaitTillSystemRunning(160, 20))
+                            {
+                                if (progress != null)
+                                {
+                                    progress.Error = "We were not able install application in 120s --> aborted";
                                     progress.CurrentState = InstallState.State.ERROR;
                                 }
                                 success = false;
                             }
 
-                            if (progress != null & success)
+                            if (success)
                             {
-                                progress.CurrentState = InstallState.State.APP_INSTALLED;
+                                Result result = ScaApps.SCA.GetInstallStatus().result;
+                                if (result.error)
+                                {
+                                    if (progress != null)
+                                    {
+                                        progress.Error = "Failed to install app. Reason: " + result.error_text;
+                                        progress.CurrentState = InstallState.State.ERROR;
+                                    }
+                                    success = false;
+                                }
+
+                                if (progress != null & success)
+                                {
+                                    progress.CurrentState = InstallState.State.APP_INSTALLED;
+                                }
                             }
+
+                            // The first failing app aborts the installation.
+                            if (!success)
+                                break;
                         }
                     }
+
+                    return success;
                 }
-
-                Parent.ProcessingState = PrevState;
-
-                return success;
+                finally
+                {
+                    // Also restored when staging or installing throws.
+                    Parent.ProcessingState = PrevState;
+                }
             }
         }
 
@@ -642,9 +656,8 @@ namespace GALVONIA.Devices.OM7
             ProcessingState = State.ONLINE_CHECK;
 
             ScaDeviceInfo tmpDevInfo = _deviceInfo;
-            // Starts from the current status, so if the agent port is closed the previous status
-            // is kept rather than dropped to OFFLINE.
-            OnlineStatus wasOnline = Online;
+            // Starts from OFFLINE, so a device whose agent port is closed is reported offline.
+            OnlineStatus wasOnline = OnlineStatus.OFFLINE;
 
             try
             {
@@ -657,7 +670,7 @@ namespace GALVONIA.Devices.OM7
                     if (DeviceInfo != null)
                     {
                         wasOnline = OnlineStatus.RADIO;
-                        // A successful cradle-info query is what separates ONLINE from OFFLINE
+                        // A successful cradle-info query is what separates ONLINE from RADIO
                         // once device info was readable.
                         var crdlInfo = SCA.GetCradleInfo();
                         if(!crdlInfo.result.error)
@@ -666,17 +679,21 @@ namespace GALVONIA.Devices.OM7
                         }
                         else
                         {
-                            wasOnline = OnlineStatus.OFFLINE;
+                            wasOnline = OnlineStatus.RADIO;
                         }
                     }
                 }
             }
             catch(Exception)
             {
-                wasOnline = OnlineStatus.OFFLINE;
-                // The device info from before the check is put back, so a failed check does not
-                // lose what was already known.
-                _deviceInfo = tmpDevInfo;
+                // A failed cradle-info query throws, and the device stays reachable over the radio.
+                if (wasOnline != OnlineStatus.RADIO)
+                {
+                    wasOnline = OnlineStatus.OFFLINE;
+                    // The device info from before the check is put back, so a failed check does not
+                    // lose what was already known.
+                    _deviceInfo = tmpDevInfo;
+                }
             }
 
             ProcessingState = prevState;
@@ -767,6 +784,11 @@ namespace GALVONIA.Devices.OM7
                     else
                         Screen.ShowScreen(showScreenHeader, "DONE", false, null);
                 }
+                else
+                {
+                    iState.Error = "We were not able to finish the firmware installation in 120s";
+                    iState.CurrentState = FWInstallState.State.ERROR;
+                }
             }
             catch(Exception e)
             {
@@ -780,7 +802,7 @@ namespace GALVONIA.Devices.OM7
         internal void UpdateMode()
         {
             //requires a valid api level
-            if(ApiLevel < 1)
+            if(ApiLevel == null || ApiLevel < 1)
                 return;
 
             State prevState = ProcessingState;

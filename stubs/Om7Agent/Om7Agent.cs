@@ -40,6 +40,7 @@ namespace Om7Agent
             SerialNumber = "OM7SIM0001";
             ReleaseVersion = "1.0.4";
             ApiLevel = 13;
+            InCradle = true;
             Directory.CreateDirectory(Root);
             RestoreDefaults();
 
@@ -53,6 +54,8 @@ namespace Om7Agent
         public string SerialNumber { get; set; }
         public string ReleaseVersion { get; set; }
         public int ApiLevel { get; set; }
+        /// <summary>Out of its cradle, the handheld answers the cradle-info request with an error.</summary>
+        public bool InCradle { get; set; }
 
         /// <summary>What the agent has done, one line per request.</summary>
         public string[] Log
@@ -168,8 +171,8 @@ namespace Om7Agent
                 }
                 else if (request.get_cradle_info_request != null)
                 {
-                    Record("get_cradle_info");
-                    response.get_cradle_info_response = new GetCradleInfoResponse { result = Ok() };
+                    Record("get_cradle_info: {0}", InCradle ? "in cradle" : "not in cradle");
+                    response.get_cradle_info_response = new GetCradleInfoResponse { result = InCradle ? Ok() : Error("not in cradle") };
                 }
                 else if (request.reboot_handheld_request != null)
                 {

@@ -182,7 +182,7 @@ namespace GALVONIA.Devices.OM7.Helper
         public static byte[] ToBytes(string asciiHex)
         {
             int n = asciiHex.Length;
-            // Hex text must have an even length; odd lengths give null.
+            // Hex text must have an even length and hex digits only; anything else gives null.
             if (n%2 != 0)
             {
                 return null;
@@ -200,6 +200,7 @@ namespace GALVONIA.Devices.OM7.Helper
             catch (System.Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
+                bytes = null;
             }
             return  bytes;
         }
@@ -218,11 +219,13 @@ namespace GALVONIA.Devices.OM7.Helper
 
         public static bool Ping(IPAddress ip , int timeout = 3000)
         {
-            var m_pingSender = new System.Net.NetworkInformation.Ping();
-            var reply1 = (IPStatus)m_pingSender.Send(ip, timeout).Status;
-            if (reply1 == IPStatus.Success)
-                return true;
-            return false;
+            using (var m_pingSender = new System.Net.NetworkInformation.Ping())
+            {
+                var reply1 = (IPStatus)m_pingSender.Send(ip, timeout).Status;
+                if (reply1 == IPStatus.Success)
+                    return true;
+                return false;
+            }
         }
 
         public static Stream CopyStream(Stream inputStream)

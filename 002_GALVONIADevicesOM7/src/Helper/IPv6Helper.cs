@@ -125,8 +125,8 @@ namespace GALVONIA.Devices.OM7.Helper
                         // A scope of -1 counts as not found.
                         if (scp != -1)
                         {
-                            // For example, "fe80::1" with scope 4 becomes "fe80::1%4".
-                            fixedAddr = addrStr + "%" + scp.ToString();
+                            // For example, "fe80::1" or "fe80::1%9" with scope 4 becomes "fe80::1%4".
+                            fixedAddr = StripIPv6ScopeID(addrStr) + "%" + scp.ToString();
                             return true;
                         }
                     }

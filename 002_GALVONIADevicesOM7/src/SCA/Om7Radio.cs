@@ -32,8 +32,8 @@ namespace GALVONIA.Devices.OM7.SCA
             {
                 Mode curMode = SCA.RadioMode;
                 Band curBand = Band.BAND_UNDEFINED;
-                // Below level 7, curBand stays BAND_UNDEFINED. Any requested band other than
-                // BAND_UNDEFINED then counts as a change, so the mode is rewritten on every call.
+                // Below level 7, curBand stays BAND_UNDEFINED and the band is neither compared
+                // nor written, so only a change of mode counts.
                 if (apiLevel >= 7)
                 {
                     curBand = SCA.RadioBand;
@@ -45,7 +45,7 @@ namespace GALVONIA.Devices.OM7.SCA
                     if (state != null) state.Error = "Not configurating radio band because firwmare is too old";
                 }
 
-                if (curMode != radioMode || curBand != radioBand)
+                if (curMode != radioMode || (apiLevel >= 7 && curBand != radioBand))
                 {
                     // A device reporting both mode and band as undefined is written directly. Any
                     // other change first wipes the device with a factory reset.

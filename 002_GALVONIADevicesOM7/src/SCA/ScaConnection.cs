@@ -728,8 +728,12 @@ namespace GALVONIA.Devices.OM7.SCA
                 throw new Exception("Error: " + response.start_msr_auth_response.result.error_text);
             }
 
-            // The comparison runs over the length of the echo the handheld returned.
-            for (int i = 0; i < response.start_msr_auth_response.random_a.Length; ++i)
+            // The echo must have randomA's length and match it byte by byte.
+            if (response.start_msr_auth_response.random_a == null || response.start_msr_auth_response.random_a.Length != randomA.Length)
+            {
+                throw new Exception("Error: Received wrong randomA from handheld");
+            }
+            for (int i = 0; i < randomA.Length; ++i)
             {
                 if (!response.start_msr_auth_response.random_a[i].Equals(randomA[i]))
                 {
@@ -1098,16 +1102,18 @@ namespace GALVONIA.Devices.OM7.SCA
                         IAsyncResult result = _connectedSocket.BeginConnect(endpoint, null, null);
                         bool success = result.AsyncWaitHandle.WaitOne(connectTimout, true);
                         // Returning here skips the code below that closes the socket, so the
-                        // unconnected socket stays in _connectedSocket. A later call replaces it,
-                        // because HoldTCPConnection is false.
+                        // unconnected socket is closed first. A later call replaces it, because
+                        // HoldTCPConnection is false.
                         if (!success)
                         // Connect failed
                         {
+                            _connectedSocket.Close();
                             return null;
                         }
                         if (_connectedSocket == null) { return null; }
                         if (!_connectedSocket.Connected)
                         {
+                            _connectedSocket.Close();
                             return null;
                         }
                     }
@@ -1127,7 +1133,17 @@ namespace GALVONIA.Devices.OM7.SCA
                     PrintDuration(statisticTarget);
                 }
 
-                ProtoBuf.Serializer.SerializeWithLengthPrefix(stream, request, ProtoBuf.PrefixStyle.Base128);
+                try
+                {
+                    ProtoBuf.Serializer.SerializeWithLengthPrefix(stream, request, ProtoBuf.PrefixStyle.Base128);
+                }
+                catch (Exception)
+                {
+                    // A failed send skips the close at the end, so the socket is closed here.
+                    _connectedSocket.Close();
+                    _connectedSocket = null;
+                    throw;
+                }
 
                 if (statisticTarget != null)
                 {
@@ -1359,9 +1375,9 @@ namespace GALVONIA.Devices.OM7.SCA
             if (_apiLevel == null)
             {
                 Version version = new Version(this);
-                // Each part is compared on its own. So 1.0.4 and 2.1.7 query the handheld, but
-                // 2.0.3 does not, because its Revision is below 4, and it is treated as level 0.
-                if (version.Major >= 1 && version.Minor >= 0 && version.Revision >= 4)
+                // Compared as one version number, so 1.0.4, 1.2.0 and 2.0.3 query the handheld,
+                // while 1.0.3 and older are treated as level 0.
+                if (version.Major > 1 || (version.Major == 1 && (version.Minor > 0 || version.Revision >= 4)))
                 {
                     proto.Request request = new proto.Request();
                     request.get_api_level_request = new GetApiLevelRequest();

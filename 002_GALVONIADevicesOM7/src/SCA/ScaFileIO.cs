@@ -155,9 +155,9 @@ namespace GALVONIA.Devices.OM7.SCA
                             throw new Exception("ERROR: " + resp.get_file_response.result.error_text);
 
                         fs.Write(resp.get_file_response.file_content, 0, resp.get_file_response.file_content.Length);
-                        // Only chunks marked CHUNK_FIRST or CHUNK_UNKNOWN are counted toward
+                        // Chunks marked CHUNK_FIRST, CHUNK_OTHER or CHUNK_UNKNOWN are counted toward
                         // progress. Example: 500 of 2000 bytes read gives 25.
-                        if (readFileProgress != null && (resp.get_file_response.chunk_type == ChunkType.CHUNK_FIRST || resp.get_file_response.chunk_type == ChunkType.CHUNK_UNKNOWN))
+                        if (readFileProgress != null && (resp.get_file_response.chunk_type == ChunkType.CHUNK_FIRST || resp.get_file_response.chunk_type == ChunkType.CHUNK_OTHER || resp.get_file_response.chunk_type == ChunkType.CHUNK_UNKNOWN))
                         {
                             logsRead += resp.get_file_response.file_content.Length;
                             // A zero-length remote file would divide by zero here. logsRead * 100

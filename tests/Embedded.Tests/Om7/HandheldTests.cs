@@ -67,9 +67,39 @@ namespace Embedded.Tests.Om7
         }
 
         [Fact]
-        public void CheckOnline_IsTrue()
+        public void CheckOnline_IsTrueOutOfCradleAndFalseOnceTheAgentStops()
         {
             Assert.True(Connect().CheckOnline());
+
+            m_agent.InCradle = false;
+            try
+            {
+                Assert.True(Connect().CheckOnline());
+            }
+            finally
+            {
+                m_agent.InCradle = true;
+            }
+
+            var address = IPAddress.Parse("127.0.0.3");
+            IOm7Handheld handheld;
+            using (new Agent(Path.Combine(m_dir, "second"), address))
+                handheld = Om7Factory.CreateOM7Handheld(address);
+            Assert.False(handheld.CheckOnline());
+        }
+
+        [Fact]
+        public void NewerReleaseWithLowRevision_AsksForApiLevel()
+        {
+            m_agent.ReleaseVersion = "2.0.3";
+            try
+            {
+                Assert.Equal(13, Connect().ApiLevel);
+            }
+            finally
+            {
+                m_agent.ReleaseVersion = "1.0.4";
+            }
         }
 
         [Fact]

@@ -19,12 +19,13 @@ namespace Embedded.Tests.Om7
         }
 
         [Fact]
-        public void ToAsciiHexAndToBytes_RoundTripAndRejectOddLength()
+        public void ToAsciiHexAndToBytes_RoundTripAndRejectOddLengthOrNonHex()
         {
             var data = new byte[] { 0x0A, 0xFF, 0x00 };
             Assert.Equal("0AFF00", BaseHelper.ToAsciiHex(data));
             Assert.Equal(data, BaseHelper.ToBytes("0AFF00"));
             Assert.Null(BaseHelper.ToBytes("0AF"));
+            Assert.Null(BaseHelper.ToBytes("0AFFZZ"));
         }
 
         [Fact]

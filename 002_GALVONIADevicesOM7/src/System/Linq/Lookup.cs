@@ -69,12 +69,11 @@ namespace System.Linq
                 throw new ArgumentNullException("resultSelector");
 
             var map = _map;
-            // This walks the dictionary rather than the key list, so output order is not tied to
-            // insertion order.
-            foreach (var e in map)
+            // This walks the key list, so results follow insertion order like the enumerator.
+            foreach (var e in _orderedKeys)
             {
-                var key = e.Key.Value;
-                var value = e.Value;
+                var key = e.Value;
+                var value = map[e];
                 yield return resultSelector(key, value);
             }
         }
