@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Embedded.Tests.MenuCard
 {
+    [Collection("SystemCenterService")]
     public class ConverterTests : IDisposable
     {
         private readonly string m_dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "menucard-" + Guid.NewGuid().ToString("N"))).FullName;
