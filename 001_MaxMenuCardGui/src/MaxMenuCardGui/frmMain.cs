@@ -10,6 +10,12 @@ namespace MaxMenuCardGui
 {
     public partial class frmMain : Form
     {
+        // The worker thread reads these copies of the boxes, taken on the UI thread when Convert
+        // is clicked.
+        private string m_layFile;
+        private string m_destFile;
+        private bool m_upload;
+
         public frmMain()
         {
             InitializeComponent();
@@ -35,14 +41,14 @@ namespace MaxMenuCardGui
             var fi = new FileInfo(fd.FileName);
             // Strips the extension to build the default destination, e.g. C:\menus\card.v2.lay
             // gives C:\menus\card.v2.mem beside the source.
-            var filePos = fi.Name.IndexOf(fi.Extension);
+            var filePos = fi.Name.Length - fi.Extension.Length;
             var fileName = fi.Name.Substring(0, filePos);
             txtDestFile.Text = fi.Directory.ToString() + @"\" + fileName + ".mem";
         }
 
         private bool Convert()
         {
-            if (!File.Exists(txtLayFile.Text))
+            if (!File.Exists(m_layFile))
             {
                 MessageBox.Show("Please select a .lay file first", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -52,7 +58,7 @@ namespace MaxMenuCardGui
 
             try
             {
-                converter.Load(txtLayFile.Text);
+                converter.Load(m_layFile);
 
                 // Warnings stop the export just like errors, so no .mem file is written while any
                 // warning remains.
@@ -69,7 +75,7 @@ namespace MaxMenuCardGui
                 }
 
                 // Runs only after Load reported neither warnings nor errors.
-                converter.ExportToMem(txtDestFile.Text);
+                converter.ExportToMem(m_destFile);
                 return true;
             }
             catch (Exception ex)
@@ -98,20 +104,20 @@ namespace MaxMenuCardGui
                 return;
             }
 
-            if (chkUpload.Checked)
+            if (m_upload)
             {
                 if (UploadMemToSC2())
                 {
-                    MessageBox.Show($"Successfully created and uploaded {txtDestFile.Text}", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show($"Successfully created and uploaded {m_destFile}", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    MessageBox.Show($"Successfully created {txtDestFile.Text} but upload fails, please use the upload functionality of System Center 2", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show($"Successfully created {m_destFile} but upload fails, please use the upload functionality of System Center 2", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             } 
             else
             {
-                MessageBox.Show($"Successfully created {txtDestFile.Text}", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show($"Successfully created {m_destFile}", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             cmdConvert.BeginInvoke((MethodInvoker)(() =>
@@ -161,6 +167,9 @@ namespace MaxMenuCardGui
         {
             // Conversion and upload run off the UI thread so the form stays responsive; control
             // changes inside HandleMemFile are posted back with BeginInvoke.
+            m_layFile = txtLayFile.Text;
+            m_destFile = txtDestFile.Text;
+            m_upload = chkUpload.Checked;
             var convertThread = new System.Threading.Thread(HandleMemFile);
             convertThread.Start();
         }
@@ -185,14 +194,14 @@ namespace MaxMenuCardGui
                     requestStream.Write(boundarybytes, 0, boundarybytes.Length);
 
                     string header = "Content-Disposition: form-data; name=\"{0}\"; fileName=\"{1}\"\r\nContent-Type: application/octet-stream\r\n\r\n";
-                    var fi = new FileInfo(txtDestFile.Text);
+                    var fi = new FileInfo(m_destFile);
                     // Both the form field name and the file name are the .mem file name without
                     // its directory.
                     string fileheader = string.Format(header, fi.Name, fi.Name);
                     byte[] fileheaderbytes = System.Text.Encoding.UTF8.GetBytes(fileheader);
                     requestStream.Write(fileheaderbytes, 0, fileheaderbytes.Length);
 
-                    byte[] buffer = File.ReadAllBytes(txtDestFile.Text);
+                    byte[] buffer = File.ReadAllBytes(m_destFile);
                     requestStream.Write(buffer, 0, buffer.Length);
 
                     // The closing boundary ends in "--", which marks the end of the multipart

@@ -29,7 +29,10 @@ namespace Embedded.Tests.MenuCard
         public void ExportToMem_WritesGzippedTarWithPictureAndButtonTable()
         {
             var converter = new Converter();
-            converter.Load(TwoButtons().Write(Path.Combine(m_dir, "card.lay")));
+            var lay = TwoButtons().Write(Path.Combine(m_dir, "card.lay"));
+            // Another program holding the layout open for reading does not stop the load.
+            using (File.OpenRead(lay))
+                converter.Load(lay);
             Assert.Equal(string.Empty, converter.Errors);
             Assert.Equal(string.Empty, converter.Warnings);
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Windows.Forms;
 using MaxMenuCardGui;
 using Priletor.Max.MenuCard;
 using SystemCenterService;
@@ -28,13 +27,12 @@ namespace Embedded.Tests.MenuCard
             return mem;
         }
 
-        /// <summary>Points frmMain's destination box at the file and calls its UploadMemToSC2.</summary>
+        /// <summary>Hands frmMain the destination as its Convert click does and calls its UploadMemToSC2.</summary>
         private static bool Upload(string mem)
         {
             using (var form = new frmMain())
             {
-                var destination = (TextBox)typeof(frmMain).GetField("txtDestFile", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                destination.Text = mem;
+                typeof(frmMain).GetField("m_destFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, mem);
                 return (bool)typeof(frmMain).GetMethod("UploadMemToSC2", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
             }
         }

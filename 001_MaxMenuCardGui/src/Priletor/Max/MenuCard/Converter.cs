@@ -15,10 +15,10 @@ namespace Priletor.Max.MenuCard
         /// </summary>
         public void Load(string filePath)
         {
-            using (Stream fs = new FileStream(filePath, FileMode.Open))
+            using (Stream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
                 _menuCard = new Menucard(fs);
-                _menuCard.Parse(Path.GetDirectoryName(filePath));
+                _menuCard.Parse(Path.GetDirectoryName(Path.GetFullPath(filePath)));
             }
         }
 
@@ -33,7 +33,8 @@ namespace Priletor.Max.MenuCard
             var tw = new TarWriter();
             
             var memMs = new MemoryStream();
-            _menuCard.GetBitmap().Save(memMs, ImageFormat.Png);
+            using (var bitmap = _menuCard.GetBitmap())
+                bitmap.Save(memMs, ImageFormat.Png);
             tw.AddFile("menucard.png", memMs.ToArray());
             
             var blyFileName = Path.GetFileNameWithoutExtension(filePath) + ".bly";

@@ -62,7 +62,10 @@ namespace Priletor.Max.MenuCard
                             if (!Path.IsPathRooted(bmpPath))
                                 bmpPath = Path.Combine(relativeDirectory, bmpPath);
 
-                            Bitmap bitmap = (Bitmap)Bitmap.FromFile(bmpPath);
+                            // A copy is kept, so the picture file is released at once.
+                            Bitmap bitmap;
+                            using (var file = Bitmap.FromFile(bmpPath))
+                                bitmap = new Bitmap(file);
                             // White pixels in button pictures become transparent, so the button
                             // background shows through.
                             bitmap.MakeTransparent(Color.White);
@@ -329,8 +332,8 @@ namespace Priletor.Max.MenuCard
                         fontStyle |= System.Drawing.FontStyle.Strikeout;
 
                     // Font size from the file is multiplied by 2.4; for example, size 10 is drawn
-                    // at 24.
-                    Font font = new Font(new System.Drawing.FontFamily(button.label.fontName), button.label.fontSize * 2.4f,
+                    // at 24. A font that is not installed is replaced by the default font.
+                    Font font = new Font(button.label.fontName, button.label.fontSize * 2.4f,
                         fontStyle);
 
                     SolidBrush foreBrush = new SolidBrush(button.label.color);
