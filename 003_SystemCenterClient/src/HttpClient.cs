@@ -8,13 +8,14 @@ namespace SystemCenter.Client {
 		/// Only WebException becomes null; other exceptions from the download reach the caller.
 		/// </summary>
 		public string Get(Uri uri) {
-			var webClient = new WebClient();
- 			try {
- 				string result = webClient.DownloadString(uri);
- 				return result;
- 			} catch (WebException) {
-				return null;
-			}		
+			using (var webClient = new WebClient()) {
+				try {
+					string result = webClient.DownloadString(uri);
+					return result;
+				} catch (WebException) {
+					return null;
+				}
+			}
 		}
 	}
 }

@@ -97,8 +97,8 @@ namespace SystemCenter.Client {
             var scservice = obj as SCService;
             if (scservice == null)
                 return false;
-            // About is compared by reference here, although SCAbout defines value equality.
-            return this.FullName == scservice.FullName && (object)this.About == (object)scservice.About && this.Port == scservice.Port && this.Host == scservice.Host;
+            // About is compared by SCAbout's value equality, matching GetHashCode.
+            return this.FullName == scservice.FullName && object.Equals(this.About, scservice.About) && this.Port == scservice.Port && this.Host == scservice.Host;
         }
         public override int GetHashCode() {
             return this.FullName.GetHashCode() ^ (this.About != null ? this.About.GetHashCode() : 0) ^ this.Port ^ (this.Host != null ? this.Host.GetHashCode() : 0);
