@@ -72,9 +72,9 @@ namespace UpdateCradle
                                 rc = 1;
                             }
 
-                            // Update writes its progress straight to the console through
-                            // Console.Out.
-                            if (!rest.Update(strFile, Console.Out))
+                            // Update runs only after a successful Init, and writes its progress
+                            // straight to the console through Console.Out.
+                            if (rc == 0 && !rest.Update(strFile, Console.Out))
                             {
                                 Console.WriteLine(string.Format("{0} Updating Device failed.", strProgNameLog));
                                 rc = 1;

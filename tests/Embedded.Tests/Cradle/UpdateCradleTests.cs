@@ -92,7 +92,7 @@ namespace Embedded.Tests.Cradle
             string output;
             Assert.Equal(1, Run(out output, "127.0.0.2", typeof(UpdateCradleTests).Assembly.Location));
             Assert.Contains("Can not initialize RESTService.", output);
-            Assert.Contains("Updating Device failed.", output);
+            Assert.DoesNotContain("Updating Device failed.", output);
         }
     }
 }
