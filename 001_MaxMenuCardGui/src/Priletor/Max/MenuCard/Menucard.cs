@@ -95,7 +95,7 @@ namespace Priletor.Max.MenuCard
             }
             catch (Exception)
             {
-                m_strError = string.Format("Unable to load lay file - invalid format");
+                m_strError = "Unable to load lay file - invalid format";
             }
         }
 
@@ -193,7 +193,7 @@ namespace Priletor.Max.MenuCard
             label.italic = m_layReader.ReadBool();
             label.fontName = m_layReader.ReadVBString();
             label.fontSize = m_layReader.ReadFloat();
-            label.ss = m_layReader.ReadBool();
+            label.strikeout = m_layReader.ReadBool();
             label.underline = m_layReader.ReadBool();
             label.color = m_layReader.ReadColor();
         }
@@ -247,7 +247,7 @@ namespace Priletor.Max.MenuCard
             public Rectangle rect;
             public bool bold;
             public bool italic;
-            public bool ss;
+            public bool strikeout;
             public bool underline;
             public Color color;
             public string fontName;
@@ -288,7 +288,7 @@ namespace Priletor.Max.MenuCard
             gr.Clear(m_backColor);
 
             // border
-            gr.DrawRectangle(borderPen, 0, 0, 500 - 1, 700 - 1);
+            gr.DrawRectangle(borderPen, 0, 0, BITMAP_WIDTH - 1, BITMAP_HEIGHT - 1);
 
             // loop over all buttons
             foreach (Button button in m_buttons)
@@ -303,7 +303,7 @@ namespace Priletor.Max.MenuCard
                         {
                             // The picture rectangle is relative to the button, so it is shifted by
                             // the button's position.
-                            Rectangle rect = (Rectangle)button.image.area.rect;
+                            Rectangle rect = button.image.area.rect;
                             rect.Offset(button.area.rect.Location);
 
                             gr.DrawImage(button.image.pixmap, rect);
@@ -328,7 +328,7 @@ namespace Priletor.Max.MenuCard
                         fontStyle |= System.Drawing.FontStyle.Italic;
                     if (button.label.underline)
                         fontStyle |= System.Drawing.FontStyle.Underline;
-                    if (button.label.ss)
+                    if (button.label.strikeout)
                         fontStyle |= System.Drawing.FontStyle.Strikeout;
 
                     // Font size from the file is multiplied by 2.4; for example, size 10 is drawn
