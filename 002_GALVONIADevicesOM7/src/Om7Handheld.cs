@@ -359,7 +359,7 @@ namespace GALVONIA.Devices.OM7
                         {
                             if (progress != null)
                             {
-                                progress.AdditionalInfo = Path.GetFileNameWithoutExtension(pathToLocalApp); ;
+                                progress.AdditionalInfo = Path.GetFileNameWithoutExtension(pathToLocalApp);
                                 progress.CurrentState = InstallState.State.APP_UPLOADING;
                             }
 
@@ -397,7 +397,7 @@ namespace GALVONIA.Devices.OM7
                                     success = false;
                                 }
 
-                                if (progress != null & success)
+                                if (progress != null && success)
                                 {
                                     progress.CurrentState = InstallState.State.APP_INSTALLED;
                                 }
@@ -821,14 +821,14 @@ namespace GALVONIA.Devices.OM7
                 if(Radio.RadioMode == Mode.OSR)
                     newMode = DeviceOperationMode.Danube;
             }
-            else if (appStarted == "com.galvonia.priletor.solclient")
+            else if (appStarted == ScaConnection.PACKAGE_NAME_SOLEMU)
             {
                 if (Radio.RadioMode == Mode.SOL175)
                     newMode = DeviceOperationMode.SolEmu_175;
                 else if(Radio.RadioMode == Mode.SOL)
                     newMode = DeviceOperationMode.SolEmu;
             }
-            else if (appStarted == "com.galvonia.priletor.maxclient")
+            else if (appStarted == ScaConnection.PACKAGE_NAME_MAXEMU)
             {
                 if (Radio.RadioMode == Mode.MAX175)
                     newMode = DeviceOperationMode.MaxEmu_175;
@@ -843,7 +843,7 @@ namespace GALVONIA.Devices.OM7
                     //if the application that is started has name different from ones above and is <launcher>
                     //or if the <launcher> is not specified at all as it runs galvonia_hh_wrapper.sh
                     //it means that we run Order Anywhere
-                    if (appStarted.Contains("<launcher>") || appStarted == "")
+                    if (appStarted.Contains(ScaConnection.PACKAGE_NAME_INTEGRATED_LAUNCHER) || appStarted == "")
                         newMode = DeviceOperationMode.ByOA;
                 }
                 else

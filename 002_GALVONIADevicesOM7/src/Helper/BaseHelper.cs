@@ -219,10 +219,10 @@ namespace GALVONIA.Devices.OM7.Helper
 
         public static bool Ping(IPAddress ip , int timeout = 3000)
         {
-            using (var m_pingSender = new System.Net.NetworkInformation.Ping())
+            using (var pingSender = new System.Net.NetworkInformation.Ping())
             {
-                var reply1 = (IPStatus)m_pingSender.Send(ip, timeout).Status;
-                if (reply1 == IPStatus.Success)
+                var status = pingSender.Send(ip, timeout).Status;
+                if (status == IPStatus.Success)
                     return true;
                 return false;
             }

@@ -23,7 +23,7 @@ namespace GALVONIA.Devices.OM7.Helper
             // throw.
             byte[] decKeyR = RSA.Decrypt(tempKeyAndRA, true);
 
-            key = new byte[32];
+            key = new byte[SYMMETRIC_KEY_SIZE];
             rA = new byte[RANDOM_NUMBER_SIZE];
 
             Buffer.BlockCopy(decKeyR, 0, key, 0, CryptoHelper.SYMMETRIC_KEY_SIZE); //sharedkey = 32byte

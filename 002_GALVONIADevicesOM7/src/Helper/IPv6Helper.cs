@@ -64,7 +64,7 @@ namespace GALVONIA.Devices.OM7.Helper
             foreach (KeyValuePair<int, NetworkInterface> kvp in adapters)
             {
                 // Windows and Mono (on Windows) can't find out localhost (lo or lo0 is correct to detect - our big systems are running this stuff on Mono)
-                if ((kvp.Value.Name != "lo" && !isMono) || (kvp.Value.Id != "lo" & isMono))
+                if ((kvp.Value.Name != "lo" && !isMono) || (kvp.Value.Id != "lo" && isMono))
                 {
                     // Each probe targets the remote address plus that adapter's key, for example
                     // "fe80::1%4". The first adapter that accepts the TCP connection wins, in

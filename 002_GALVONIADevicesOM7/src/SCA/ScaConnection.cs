@@ -81,7 +81,7 @@ namespace GALVONIA.Devices.OM7.SCA
         /// The starting point is moved back by the initial sleep, so that sleep counts towards the
         /// timeout. With timeout 120 and wait 20, the port is probed for about 100 seconds more.
         /// Each probe may take up to 3 s, so the total can exceed the timeout by one probe. It
-        /// returns true as soon as SCA_PORT accepts a connection.
+        /// returns true as soon as SYSTEM_CENTER_AGENT_PORT accepts a connection.
         /// </summary>
         public bool WaitTillSystemRunning(long timoutToWaitForDoneSeconds, int waitSecondsBeforeCheck = 20)
         {
@@ -1047,9 +1047,9 @@ namespace GALVONIA.Devices.OM7.SCA
         }
 
         /// <summary>
-        /// Each call opens a new TCP connection to SCA_PORT, writes one request and reads responses
-        /// until done, then closes the socket. Both directions use protobuf messages, each framed
-        /// with a Base128 varint length prefix. It returns null when the connect does not finish in
+        /// Each call opens a new TCP connection to SYSTEM_CENTER_AGENT_PORT, writes one request and
+        /// reads responses until done, then closes the socket. Both directions use protobuf
+        /// messages, each framed with a Base128 varint length prefix. It returns null when the connect does not finish in
         /// time or the first response cannot be read. It throws if the connect itself raises an
         /// error.
         /// </summary>

@@ -131,13 +131,13 @@ namespace GALVONIA.Devices.OM7.SCA
 			if (_sca.GetApiLevel().api_level < 11)
 				throw new NotSupportedException("Reading files from a handheld is only supported with API level >= 11; please upgrade");
 
-			long logsRead = 0;
+			long bytesRead = 0;
             // Listing a single file path is expected to return exactly one entry, whose length is
             // the size used for progress percentages.
             IList<proto.FileInfo> li = ListDirectory(remotePath);
             if (li.Count != 1)
                 throw new Exception("Not able to query file size");
-            long logSize = li[0].length;
+            long fileSize = li[0].length;
 
             // The stream stays open until the callback reports the last chunk, because the chunks
             // are written inside the SendRequest callback.
@@ -159,10 +159,10 @@ namespace GALVONIA.Devices.OM7.SCA
                         // progress. Example: 500 of 2000 bytes read gives 25.
                         if (readFileProgress != null && (resp.get_file_response.chunk_type == ChunkType.CHUNK_FIRST || resp.get_file_response.chunk_type == ChunkType.CHUNK_OTHER || resp.get_file_response.chunk_type == ChunkType.CHUNK_UNKNOWN))
                         {
-                            logsRead += resp.get_file_response.file_content.Length;
-                            // A zero-length remote file would divide by zero here. logsRead * 100
+                            bytesRead += resp.get_file_response.file_content.Length;
+                            // A zero-length remote file would divide by zero here. bytesRead * 100
                             // is done in long, so large files do not overflow.
-                            readFileProgress((int)((logsRead * 100) / logSize));
+                            readFileProgress((int)((bytesRead * 100) / fileSize));
                         }
 
                         // Returning true ends the response stream. CHUNK_LAST or CHUNK_SINGLE
