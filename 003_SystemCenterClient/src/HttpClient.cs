@@ -10,8 +10,7 @@ namespace SystemCenter.Client {
 		public string Get(Uri uri) {
 			using (var webClient = new WebClient()) {
 				try {
-					string result = webClient.DownloadString(uri);
-					return result;
+					return webClient.DownloadString(uri);
 				} catch (WebException) {
 					return null;
 				}
