@@ -1,4 +1,4 @@
-// Stand-in for the types of Tmds.MDns that the fragment 002_GALVONIADevicesOM7/src/Tmds/MDns/BrowserStateHandler.cs
+// Stand-in for the types of Tmds.MDns that the fragment 002_GALVONIADevicesOM7/src/Tmds/MDns/ServiceHandler.cs
 // names (Tmds.MDns is not served here). The fragment only holds them, so they carry no members; compiled
 // into the OM7 library.
 namespace Tmds.MDns
